@@ -15,11 +15,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Win32;
 using Owf.Controls;
 using Facebook;
-using Facebook.Session;
 using Facebook.Schema;
-using Facebook.Utility;
 using Facebook.Rest;
-using Facebook.Winforms.Controls;
 namespace eZ_Frame
 {
     #region Resources

@@ -10,7 +10,6 @@ using System.Net;
 using Microsoft.Win32;
 using System.Threading;
 using System.Reflection;
-using Facebook.FBML;
 
 namespace eZ_Frame
 {
@@ -79,8 +78,7 @@ namespace eZ_Frame
             //Loads the settings from my settings file
             Res.LoadSettings();
 
-            path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-            path = path.Substring(6,path.Length-6);
+            path = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
                         
             // Runs on first start with no settings file. It writes defaults so later code can read
             // Res.mySettings without a null check.
@@ -98,7 +96,7 @@ namespace eZ_Frame
             // The menu texts are built once at load, so they show the album that was selected at
             // startup.
             DefaultUpload.Text = "Upload to " + Res.mySettings.SelectedAlbumName;
-            CaptionUpload.Text = "Upload with caption to" + Res.mySettings.SelectedAlbumName;
+            CaptionUpload.Text = "Upload with caption to " + Res.mySettings.SelectedAlbumName;
 
             this.sysTray = new SysTray(this);
             this.sysTray.ToolTipText = string.Empty;
@@ -205,7 +203,7 @@ namespace eZ_Frame
             }
             
             // With no images, MainDir is reset to the program folder, saved, and the scan runs
-            // again.
+            // again. If the program folder has none either, the slideshow stops there.
             if (fileEntries.Count() == 0)
             {
                 this.sysTray.ShowInSysTray = true;
@@ -214,9 +212,13 @@ namespace eZ_Frame
                     NotifyIconBalloonIconFlags.NIIF_ERROR,
                     Application.ProductName, 10000);
 
+                bool inProgramFolder = Res.mySettings.MainDir == path;
                 Res.mySettings.MainDir = path;
                 Res.SaveSettings();
-                InitFiles();
+                if (inProgramFolder)
+                    MainTimer.Enabled = false;
+                else
+                    InitFiles();
             }
             else
             {
