@@ -43,7 +43,7 @@ namespace eZ_Frame.Tests
             Click("selectAlbumToolStripMenuItem");
             frmSelectAlbum albums = OpenForm<frmSelectAlbum>();
             ListBox list = Get<ListBox>(albums, "lstAlbums");
-            Assert.Equal(1, list.Items.Count);
+            Assert.Single(list.Items);
             list.SelectedIndex = 0;
             Get<Button>(albums, "btnSelect").PerformClick();
 

@@ -78,6 +78,25 @@ namespace eZ_Frame.Tests
         }
 
         [Fact]
+        public void Settings_ToAFolderWithoutPictures_FallsBackAndStopsTheSlideshow()
+        {
+            string shown = Picture("a.bmp", 60, 60);
+            string empty = Path.Combine(WorkDir, "empty");
+            Directory.CreateDirectory(empty);
+            WriteSettings(PictureDir);
+            Start();
+            frmSettings settings = OpenSettings();
+
+            Get<Button>(settings, "btnMainDir").Tag = empty;
+            Get<ToolStripMenuItem>(settings, "saveToolStripMenuItem").PerformClick();
+
+            Assert.StartsWith("No images to show", Balloon);
+            Assert.Equal(ProgramDir, ReadSettings().MainDir);
+            Assert.False(Get<Timer>(MainForm, "MainTimer").Enabled);
+            Assert.Equal(shown, ShownPath);
+        }
+
+        [Fact]
         public void Settings_ExitFadesTheWindowOutAndClosesIt()
         {
             Picture("a.bmp", 60, 60);
