@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace eZ_Frame
 {
+    // The shell's NIIF_ values, which ToolTipIcon shares.
     internal enum NotifyIconBalloonIconFlags
     {
         NIIF_INFO = 1,

@@ -8,11 +8,6 @@ namespace Owf.Controls
 {
     public class A1Panel : Panel
     {
-        public A1Panel()
-        {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-        }
-
         public Color GradientStartColor { get; set; }
         public Color GradientEndColor { get; set; }
         public Color BorderColor { get; set; }

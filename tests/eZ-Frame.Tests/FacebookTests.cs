@@ -123,6 +123,22 @@ namespace eZ_Frame.Tests
             Assert.StartsWith("Error while connecting to Facebook:", Messages[0]);
             Assert.Equal("Cannot connect to Facebook!", Balloon);
             Assert.False(Directory.Exists(album));
+
+            Click("selectAlbumToolStripMenuItem");
+            WaitFor(() => Messages.Count == 2);
+            Assert.Null(OpenForm<frmSelectAlbum>());
+        }
+
+        [Fact]
+        public void Upload_ToAnAlbumThatIsGone_ShowsTheError()
+        {
+            Picture("a.bmp", 60, 60);
+            WriteSettings(PictureDir, album: "Gone");
+            Start();
+
+            Click("DefaultUpload");
+
+            WaitFor(() => Balloon == "Unknown album: Gone");
         }
     }
 }

@@ -140,7 +140,7 @@ namespace eZ_Frame.Tests
 
         protected static T OpenForm<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().SingleOrDefault();
+            return Application.OpenForms.OfType<T>().SingleOrDefault(form => !form.IsDisposed);
         }
 
         protected string Balloon
