@@ -44,9 +44,8 @@ namespace eZ_Frame
             Settings temp = new Settings();
             try
             {
-                FileStream stream = new FileStream("Settings.bin", FileMode.Open, FileAccess.Read);
-                temp = FormatBinary.Deserialize(stream) as Settings;
-                stream.Close();
+                using (FileStream stream = new FileStream("Settings.bin", FileMode.Open, FileAccess.Read))
+                    temp = FormatBinary.Deserialize(stream) as Settings;
                 mySettings = temp;
             }
             catch (Exception exp)
@@ -57,13 +56,12 @@ namespace eZ_Frame
         internal static void SaveSettings()
         {
             IFormatter FormatBinary = new BinaryFormatter();
-            FileStream stream = new FileStream("Settings.bin", FileMode.Create, FileAccess.Write);
 
             Program.MainForm.DefaultUpload.Text = "Upload to " + mySettings.SelectedAlbumName;
             Program.MainForm.CaptionUpload.Text = "Upload with caption to " + mySettings.SelectedAlbumName;
 
-            FormatBinary.Serialize(stream, mySettings);
-            stream.Close();
+            using (FileStream stream = new FileStream("Settings.bin", FileMode.Create, FileAccess.Write))
+                FormatBinary.Serialize(stream, mySettings);
         }
         internal static bool IsPositiveNumeric(string Number)
         {
@@ -120,6 +118,7 @@ namespace eZ_Frame
                     Program.MainForm.sysTray.ShowInSysTray = false;
                     Program.MainForm.sysTray.ShowInSysTray = true;
                     Program.MainForm.sysTray.ShowBalloonTip(@"Cannot connect to Facebook!", NotifyIconBalloonIconFlags.NIIF_ERROR, Application.ProductName, 10000);
+                    return;
                 }
             }
             FileInfo FileToUpload = new FileInfo(CurrentImagePath);
@@ -153,6 +152,7 @@ namespace eZ_Frame
                     Program.MainForm.sysTray.ShowInSysTray = false;
                     Program.MainForm.sysTray.ShowInSysTray = true;
                     Program.MainForm.sysTray.ShowBalloonTip(@"Cannot connect to Facebook!", NotifyIconBalloonIconFlags.NIIF_ERROR, Application.ProductName, 10000);
+                    return;
                 }
             }
             FileInfo FileToUpload = new FileInfo(CurrentImagePath);
@@ -179,6 +179,7 @@ namespace eZ_Frame
             InputForm NewInputBox = new InputForm();
             NewInputBox.InitialText = InitialText;
             NewInputBox.ShowDialog();
+            NewInputBox.Dispose();
 
             return InputBoxReturnValue;
         }

@@ -74,6 +74,7 @@ namespace eZ_Frame
                 btnMainDir.Text = "Load images from: " + d.SelectedPath;
                 btnMainDir.Tag = d.SelectedPath;
             }
+            d.Dispose();
         }
 
         private void ShowTimer_Tick(object sender, EventArgs e)

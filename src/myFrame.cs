@@ -559,7 +559,10 @@ namespace eZ_Frame
             btnNext.Left = 57;
             btnNext.Top = 3;
 
+            // The picture that was on screen is released, which also frees its file.
+            Image previous = Frame.Image;
             Frame.Image = image;
+            if (previous != null) previous.Dispose();
             // The picture goes to the back so the overlay buttons stay clickable on top of it.
             Frame.SendToBack();
             btnClose.BringToFront();
@@ -685,6 +688,8 @@ namespace eZ_Frame
             System.Drawing.Image img = System.Drawing.Image.FromStream(s);
             String tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wallpaper.bmp");
             img.Save(tempPath, System.Drawing.Imaging.ImageFormat.Bmp);
+            img.Dispose();
+            s.Close();
 
             // The style values are written to the registry before the call below, because
             // SystemParametersInfo reads them when it applies the wallpaper.
@@ -704,6 +709,7 @@ namespace eZ_Frame
                 key.SetValue(@"WallpaperStyle", 1.ToString());
                 key.SetValue(@"TileWallpaper", 1.ToString());
             }
+            key.Close();
 
             // SPIF_UPDATEINIFILE keeps the wallpaper after logoff, and SPIF_SENDWININICHANGE tells
             // other running programs about the change.

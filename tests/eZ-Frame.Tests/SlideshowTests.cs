@@ -33,11 +33,14 @@ namespace eZ_Frame.Tests
             Start();
             PictureBox next = Get<PictureBox>(MainForm, "btnNext");
             PictureBox previous = Get<PictureBox>(MainForm, "btnPrevious");
+            System.Drawing.Image first = Get<PictureBox>(MainForm, "Frame").Image;
 
             Raise(next, "OnMouseDown", Press(MouseButtons.Right));
             Assert.Equal(b, ShownPath);
             Raise(next, "OnMouseDown", Press(MouseButtons.Left));
             Assert.Equal(c, ShownPath);
+            // The picture that was on screen is released.
+            Assert.Throws<System.ArgumentException>(() => first.Width);
             Raise(next, "OnMouseDown", Press(MouseButtons.Left));
             Assert.Equal(a, ShownPath);
 
