@@ -6,7 +6,7 @@ using Xunit;
 namespace eZ_Frame.Tests
 {
     /// <summary>
-    /// Runs the Facebook jobs against the stand-in's photo store, in this test's folder.
+    /// Runs the Facebook commands against the stand-in's photo store, in this test's folder.
     /// </summary>
     public class FacebookTests : FrameTest
     {

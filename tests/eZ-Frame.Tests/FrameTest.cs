@@ -16,7 +16,7 @@ namespace eZ_Frame.Tests
 {
     /// <summary>
     /// Runs each test in a new working folder (where the program keeps Settings.bin), starts the
-    /// main window as Program.Main does, and closes the modal windows that the jobs open: message
+    /// main window as Program.Main does, and closes the modal windows that the commands open: message
     /// boxes are closed and their texts kept in Messages; any other modal form goes to OnModal.
     /// </summary>
     public abstract class FrameTest : IDisposable

@@ -8,7 +8,7 @@ using Xunit;
 namespace eZ_Frame.Tests
 {
     /// <summary>
-    /// The jobs whose host is Windows, through the stand-ins in stubs/.
+    /// The commands whose host is Windows, through the stand-ins in stubs/.
     /// </summary>
     public class WindowsStandInTests : FrameTest
     {
